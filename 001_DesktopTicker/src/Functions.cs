@@ -5,11 +5,8 @@ using System.Net;
 using System.Text;
 using System.Net.Mail;
 
-public class Functions
+public static class Functions
 {
-    public Functions()
-    { }
-
     #region "Send Email"
     public static bool SendMail(string FromEmail, string FromName, string ToEmail, string ToName, string Subject, string Body, bool IsHtml)
     {
@@ -36,7 +33,7 @@ public class Functions
 
     #region "Functions to convert DBNull to Values"
 
-    public static int ConvertDBNullToInt32(object Data)
+    public static int ConvertDBNullToInt32(this object Data)
     {
         try
         {
@@ -74,7 +71,7 @@ public class Functions
         catch { return decimal.Zero; }
     }
     //Convert DBNull to DateTime
-    public static DateTime ConvertDBNullToDateTime(object Data)
+    public static DateTime ConvertDBNullToDateTime(this object Data)
     {
         try
         {
@@ -93,7 +90,7 @@ public class Functions
         catch { return ""; }
     }
     //Convert DBNull to Boolean
-    public static Boolean ConvertDBNullToBoolean(object Data)
+    public static Boolean ConvertDBNullToBoolean(this object Data)
     {
         try
         {

@@ -344,7 +344,7 @@ namespace DesktopTickerUpdate
         {
             string ApplicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
 
-            ApplicationPath = ApplicationPath.Replace("file:\\", "");
+            ApplicationPath = ApplicationPath.Replace("file:\\", "").Replace("file:", "");
 
             return ApplicationPath;
         }

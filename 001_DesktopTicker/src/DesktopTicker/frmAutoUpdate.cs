@@ -1,0 +1,50 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+
+namespace DesktopTicker
+{
+    public partial class frmAutoUpdate : Form
+    {
+        public DesktopTickerUpdate objDesktopTickerUpdate;
+
+        public frmAutoUpdate()
+        {
+            InitializeComponent();
+        }
+
+        private void frmAutoUpdate_Load(object sender, EventArgs e)
+        {
+            if (objDesktopTickerUpdate == null) return;
+
+            lblVersion.Text = objDesktopTickerUpdate.DesktopTickerVersionString;
+            lblUpdateDate.Text = Functions.FormatDateTime(objDesktopTickerUpdate.DesktopTickerUpdateDate);
+            txtDescription.Text = objDesktopTickerUpdate.VersionUpdateDescription;
+        }
+
+        /// <summary>
+        /// The updater applies the Updates folder beside it; the ticker is closed on its own
+        /// thread, so its FormClosing saves the window position.
+        /// </summary>
+        private void btnUpdate_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Process.Start(Path.Combine(Application.StartupPath, "DesktopTickerUpdate.exe"));
+
+                General.MainForm.BeginInvoke(new MethodInvoker(General.MainForm.Close));
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                DebugLog.Write("Error starting DesktopTickerUpdate.exe...", ex);
+            }
+        }
+
+        private void btnLater_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
