@@ -16,7 +16,7 @@ public class StartTests
         NewTicker(SaveUserName: false);
         File.WriteAllText(Path.Combine(Application.StartupPath, "DesktopTickerUpdate.eee"), "pending updater");
 
-        frmDesktopTicker objTicker = Run(() => new frmDesktopTicker());
+        frmDesktopTicker objTicker = Run(() => new frmDesktopTicker(), WaitForLoad: false);
         Form objSettings = WaitForForm(f => f is frmSettings);
         On(objSettings, () => Find<Button>(objSettings, "btnClose").PerformClick());
         WaitUntil(() => On(objTicker, () => objTicker.Visible));
@@ -45,6 +45,7 @@ public class StartTests
 
         string Launcher = Path.Combine(Folder, "DesktopTicker.bat");
         Assert.Contains("DesktopTicker.exe", File.ReadAllText(Launcher));
+        ForgetRunKey();
         using (RegistryKey objRunKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run"))
         {
             Assert.Equal(Launcher, objRunKey.GetValue("Taltelix Markets Desktop Ticker"));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -25,9 +26,11 @@ static class TickerHarness
     public static readonly string StubsFolder;
     public static readonly string DataFolder;
     public static readonly string WindowsStubsLog;
+    static readonly string RunKeyFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/registry/CurrentUser/software/microsoft/windows/currentversion/run");
     static readonly string[] TickerFiles = { "DesktopTickerSettings.txt", "ColumnSettings.txt", "ProxySettings.txt", "SelectedCurrencies.txt",
         "WindowPosition.txt", "RegisterForAutoStart.reg", "DesktopTicker.bat", "DesktopTickerUpdate.exe", "DesktopTickerUpdate.eee" };
     static Process objServer;
+    static Dictionary<Form, Thread> UiThreads = new Dictionary<Form, Thread>();
 
     static TickerHarness()
     {
@@ -43,7 +46,7 @@ static class TickerHarness
         Environment.SetEnvironmentVariable("WINDOWS_STUBS_LOG", WindowsStubsLog);
         Environment.SetEnvironmentVariable("PATH", Path.Combine(StubsFolder, "windows") + ":" + Environment.GetEnvironmentVariable("PATH"));
         // Windows always has the Run key; Mono's registry has none until one is made.
-        Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"));
+        Directory.CreateDirectory(RunKeyFolder);
 
         TcpListener objPortFinder = new TcpListener(IPAddress.Loopback, 0);
         objPortFinder.Start();
@@ -52,6 +55,7 @@ static class TickerHarness
         objServer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(StubsFolder, "StubServer/bin/Debug/net48/StubServer.exe") + "\" " + Port + " \"" + DataFolder + "\"")
         { UseShellExecute = false, RedirectStandardOutput = true });
         objServer.StandardOutput.ReadLine();
+        new Thread(() => objServer.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
         AppDomain.CurrentDomain.ProcessExit += (sender, e) => objServer.Kill();
         Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Port);
     }
@@ -83,7 +87,12 @@ static class TickerHarness
         General.Password = "";
         General.SelectedColumns = "LTP,High,Low";
         SelectedCurrenciesDAL.LastUpdateTimeOnClient = DateTime.MinValue;
+        return NewAccount(SaveUserName);
+    }
 
+    /// <summary>An account of its own, since the server refuses a second session within 3 s.</summary>
+    public static string NewAccount(bool SaveUserName = true)
+    {
         string UserName = "user" + Guid.NewGuid().ToString("N");
         File.AppendAllText(Path.Combine(DataFolder, "accounts.txt"), UserName + "^secret\n");
         File.Copy(Path.Combine(DataFolder, "selections/testuser.txt"), Path.Combine(DataFolder, "selections", UserName + ".txt"));
@@ -91,16 +100,32 @@ static class TickerHarness
         return UserName;
     }
 
-    /// <summary>Creates and runs a form on a new UI thread, as Application.Run does in Program.Main.</summary>
-    public static T Run<T>(Func<T> Create) where T : Form
+    /// <summary>
+    /// Creates and runs a form on a new UI thread, as Application.Run does in Program.Main, and
+    /// waits until its own Load handler has run, or only until it has a window.
+    /// </summary>
+    public static T Run<T>(Func<T> Create, bool WaitForLoad = true) where T : Form
     {
         T objForm = null;
-        Thread objThread = new Thread(() => { objForm = Create(); Application.Run(objForm); });
+        bool Loaded = false;
+        Thread objThread = new Thread(() =>
+        {
+            objForm = Create();
+            objForm.Load += (sender, e) => Loaded = true;
+            Application.Run(objForm);
+        });
         objThread.SetApartmentState(ApartmentState.STA);
         objThread.IsBackground = true;
         objThread.Start();
-        WaitUntil(() => objForm != null && objForm.IsHandleCreated);
+        WaitUntil(() => WaitForLoad ? Loaded : objForm != null && objForm.IsHandleCreated);
+        UiThreads[objForm] = objThread;
         return objForm;
+    }
+
+    /// <summary>Waits until a form that Run started has closed and its UI thread has ended.</summary>
+    public static void WaitClosed(Form objForm)
+    {
+        Assert.True(UiThreads[objForm].Join(20000), "timed out waiting for the form to close");
     }
 
     public static TResult On<TResult>(Control objControl, Func<TResult> Function)
@@ -111,6 +136,12 @@ static class TickerHarness
     public static void On(Control objControl, Action Action)
     {
         objControl.Invoke(Action);
+    }
+
+    /// <summary>For an action that opens a modal window, which would keep Invoke waiting.</summary>
+    public static void Post(Control objControl, Action Action)
+    {
+        objControl.BeginInvoke(Action);
     }
 
     public static T Find<T>(Form objForm, string Name) where T : class
@@ -131,6 +162,17 @@ static class TickerHarness
         return objForm;
     }
 
+    /// <summary>
+    /// Mono keeps a registry key that a process has opened and not closed in memory, and the
+    /// ticker never closes its keys; the regedit stand-in writes from another process. This
+    /// forgets the Run key, as a new process would, so that it is read again.
+    /// </summary>
+    public static void ForgetRunKey()
+    {
+        typeof(Microsoft.Win32.RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler").GetMethod("Drop", new[] { typeof(string) })
+            .Invoke(null, new object[] { RunKeyFolder });
+    }
+
     /// <summary>Waits for a message box, closes it and gives its caption and text.</summary>
     public static string CloseMessageBox()
     {
@@ -145,7 +187,7 @@ static class TickerHarness
         DateTime Until = DateTime.Now.AddSeconds(Seconds);
         while (!Condition())
         {
-            Assert.True(DateTime.Now < Until, "timed out waiting");
+            Assert.True(DateTime.Now < Until, "timed out waiting; open: " + String.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text)));
             Thread.Sleep(100);
         }
     }
