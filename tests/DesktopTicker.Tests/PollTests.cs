@@ -62,6 +62,21 @@ public class PollTests
     }
 
     [Fact]
+    public void WithTwoColumnsTheThirdHeadingStaysEmptyAndTheRowsRefresh()
+    {
+        NewTicker();
+        File.WriteAllText(frmSettings.ColumnSettingsFileName, "Ask,LTP");
+
+        frmDesktopTicker objTicker = StartPolling();
+
+        Assert.Equal(new[] { "Ask", "LTP", "" },
+            new[] { Text(objTicker, "lblBidHeading"), Text(objTicker, "lblHighHeading"), Text(objTicker, "lblLowHeading") });
+        Assert.Equal(new[] { "USDINR", "83.1450", "83.1350" },
+            new[] { Text(objTicker, "lblCurrency1Title"), Text(objTicker, "lblCurrency1Bid"), Text(objTicker, "lblCurrency1High") });
+        On(objTicker, () => objTicker.Close());
+    }
+
+    [Fact]
     public void AnotherSessionOfTheSameUserBringsTheMultipleSessionsWarning()
     {
         string UserName = NewTicker();

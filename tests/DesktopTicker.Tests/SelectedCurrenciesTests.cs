@@ -20,4 +20,12 @@ public class SelectedCurrenciesTests
     {
         Assert.Empty(SelectedCurrenciesDAL.LoadFromString("5:USDINR,9:EURUSD"));
     }
+
+    [Fact]
+    public void LoadFromStringSkipsAnEntryWithoutCodeAndLoadsTheRest()
+    {
+        var lstCurrencies = SelectedCurrenciesDAL.LoadFromString("2026-12-01 10:20:30\n5,1:USDINR,2:EURINR,");
+
+        Assert.Equal(new[] { "USDINR", "EURINR" }, lstCurrencies.Select(obj => obj.CurrencyCode));
+    }
 }

@@ -72,11 +72,10 @@ namespace DesktopTicker
 
                 foreach (string CurrencyString in arrCurrencyString)
                 {
-                    // An entry without a ':' has one element, so reading index 1 throws and the
-                    // catch returns the entries parsed so far.
+                    // An entry without a ':' has no code and is skipped.
                     string[] SingleCurrencyArray = CurrencyString.Split(':');
 
-                    if (SingleCurrencyArray == null || SingleCurrencyArray.Length == 0) continue;
+                    if (SingleCurrencyArray == null || SingleCurrencyArray.Length < 2) continue;
 
                     int CurrencyID = SingleCurrencyArray[0].ConvertDBNullToInt32();
                     String CurrencyCode = SingleCurrencyArray[1];

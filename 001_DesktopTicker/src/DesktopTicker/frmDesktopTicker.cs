@@ -453,12 +453,11 @@ namespace DesktopTicker
 
                 List<string> SelectedColumns = General.SelectedColumnsList;
 
-                // SelectedColumnsList must hold at least three entries, otherwise indexing throws
-                // into the catch below and nothing is updated. A "Close" heading is shown as "P.
-                // Close".
+                // With fewer than three columns the unused headings stay empty. A "Close" heading
+                // is shown as "P. Close".
                 lblBidHeading.Text = SelectedColumns[0].Replace("Close", "P. Close");
-                lblHighHeading.Text = SelectedColumns[1].Replace("Close", "P. Close");
-                lblLowHeading.Text = SelectedColumns[2].Replace("Close", "P. Close");
+                lblHighHeading.Text = SelectedColumns.Count > 1 ? SelectedColumns[1].Replace("Close", "P. Close") : "";
+                lblLowHeading.Text = SelectedColumns.Count > 2 ? SelectedColumns[2].Replace("Close", "P. Close") : "";
 
                 // A row is refreshed only when there are at least four currencies and four
                 // records. Otherwise the labels keep their last values.

@@ -15,8 +15,11 @@ namespace DesktopTicker
 
         public void ShowForwardRates()
         {
-            // Close does not return early, so navigation still runs for an id of zero.
-            if (this.CurrencyID == 0) this.Close();
+            if (this.CurrencyID == 0)
+            {
+                this.Close();
+                return;
+            }
 
             if (!String.IsNullOrEmpty(this.CurrencyCode))
             {
