@@ -24,8 +24,7 @@ namespace DesktopTicker
         }
 
         /// <summary>
-        /// The updater applies the Updates folder beside it; the ticker is closed on its own
-        /// thread, so its FormClosing saves the window position.
+        /// The updater applies the Updates folder beside it, and the ticker closes.
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
@@ -33,13 +32,28 @@ namespace DesktopTicker
             {
                 Process.Start(Path.Combine(Application.StartupPath, "DesktopTickerUpdate.exe"));
 
-                General.MainForm.BeginInvoke(new MethodInvoker(General.MainForm.Close));
+                General.MainForm.BeginInvoke(new MethodInvoker(CloseMainForm));
                 this.Close();
             }
             catch (Exception ex)
             {
                 DebugLog.Write("Error starting DesktopTickerUpdate.exe...", ex);
             }
+        }
+
+        /// <summary>
+        /// Runs on the ticker's own thread, so its FormClosing saves the window position. A form
+        /// may refuse to close while a modal dialog is up, so this waits for this dialog to end.
+        /// </summary>
+        private void CloseMainForm()
+        {
+            if (this.Modal)
+            {
+                General.MainForm.BeginInvoke(new MethodInvoker(CloseMainForm));
+                return;
+            }
+
+            General.MainForm.Close();
         }
 
         private void btnLater_Click(object sender, EventArgs e)
