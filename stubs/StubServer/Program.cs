@@ -16,6 +16,7 @@ using System.Linq;
 using System.Net;
 using System.Security;
 using System.Text;
+using System.Threading;
 using System.Xml;
 
 namespace StubServer
@@ -39,17 +40,24 @@ namespace StubServer
             while (true)
             {
                 HttpListenerContext objContext = objListener.GetContext();
-                try
-                {
-                    HandleRequest(objContext);
-                }
-                catch (Exception ex)
-                {
-                    Console.WriteLine(ex);
-                    objContext.Response.StatusCode = 500;
-                }
-                objContext.Response.Close();
+                ThreadPool.QueueUserWorkItem(State => Answer(objContext));
             }
+        }
+
+        static void Answer(HttpListenerContext objContext)
+        {
+            // A connection left open between polls is not always reused cleanly by Mono's client.
+            objContext.Response.KeepAlive = false;
+            try
+            {
+                HandleRequest(objContext);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+                objContext.Response.StatusCode = 500;
+            }
+            objContext.Response.Close();
         }
 
         static void HandleRequest(HttpListenerContext objContext)
@@ -111,15 +119,13 @@ namespace StubServer
             {
                 DateTime Now = DateTime.Now;
                 DateTime LastRequestTime;
-                if (LastRequestTimes.TryGetValue(UserName, out LastRequestTime) && (Now - LastRequestTime).TotalSeconds < 3)
+                bool TooSoon;
+                lock (LastRequestTimes)
                 {
-                    Result = TOO_SOON_MESSAGE;
+                    TooSoon = LastRequestTimes.TryGetValue(UserName, out LastRequestTime) && (Now - LastRequestTime).TotalSeconds < 3;
+                    LastRequestTimes[UserName] = Now;
                 }
-                else
-                {
-                    Result = GetRates(UserName, CurrencyIDs, LastUpdateOnClient);
-                }
-                LastRequestTimes[UserName] = Now;
+                Result = TooSoon ? TOO_SOON_MESSAGE : GetRates(UserName, CurrencyIDs, LastUpdateOnClient);
             }
 
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?>"
