@@ -91,6 +91,22 @@ public class PollTests
     }
 
     [Fact]
+    public void AFailedPollGoesToTheLog()
+    {
+        string UserName = NewTicker();
+        // Without the account's currency file the stand-in server answers with an error.
+        File.Delete(Path.Combine(DataFolder, "selections", UserName + ".txt"));
+
+        frmDesktopTicker objTicker = Run(() => new frmDesktopTicker());
+
+        string LogFile = Path.Combine(Application.StartupPath, "Logs", "DesktopTickerLog.txt");
+        WaitUntil(() => File.Exists(LogFile));
+        Assert.Contains("Error in DisplayData()", File.ReadAllText(LogFile));
+        Assert.Equal("", Text(objTicker, "lblLastUpdateTime"));
+        On(objTicker, () => objTicker.Close());
+    }
+
+    [Fact]
     public void AnUnderlinedTitleOpensItsForwardRates()
     {
         NewTicker();

@@ -28,12 +28,14 @@ static class TickerHarness
     public static readonly string WindowsStubsLog;
     static readonly string RunKeyFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/registry/CurrentUser/software/microsoft/windows/currentversion/run");
     static readonly string[] TickerFiles = { "DesktopTickerSettings.txt", "ColumnSettings.txt", "ProxySettings.txt", "SelectedCurrencies.txt",
-        "WindowPosition.txt", "RegisterForAutoStart.reg", "DesktopTicker.bat", "DesktopTickerUpdate.exe", "DesktopTickerUpdate.eee" };
+        "WindowPosition.txt", "RegisterForAutoStart.reg", "DesktopTicker.bat", "DesktopTickerUpdate.exe", "DesktopTickerUpdate.eee", "UpdateTest.txt" };
     static Process objServer;
     static Dictionary<Form, Thread> UiThreads = new Dictionary<Form, Thread>();
 
     static TickerHarness()
     {
+        // The runner keeps pool threads waiting; the ticker's web calls complete on pool threads.
+        ThreadPool.SetMinThreads(32, 32);
         RepoRoot = AppDomain.CurrentDomain.BaseDirectory;
         while (!File.Exists(Path.Combine(RepoRoot, "DesktopTicker.sln"))) RepoRoot = Path.GetDirectoryName(RepoRoot);
         BinFolder = Path.Combine(RepoRoot, "bin", "Debug");
@@ -55,8 +57,12 @@ static class TickerHarness
         objServer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(StubsFolder, "StubServer/bin/Debug/net48/StubServer.exe") + "\" " + Port + " \"" + DataFolder + "\"")
         { UseShellExecute = false, RedirectStandardOutput = true });
         objServer.StandardOutput.ReadLine();
-        new Thread(() => objServer.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
-        AppDomain.CurrentDomain.ProcessExit += (sender, e) => objServer.Kill();
+        string ServerLog = Path.Combine(TempFolder, "server.log");
+        new Thread(() => { string Line; while ((Line = objServer.StandardOutput.ReadLine()) != null) File.AppendAllText(ServerLog, DateTime.Now.ToString("HH:mm:ss.fff ") + Line + "\n"); }) { IsBackground = true }.Start();
+        // The test runner unloads the tests' domain, or ends the process, without closing the server.
+        EventHandler Finish = (sender, e) => { objServer.Kill(); ClearTickerFolder(); };
+        AppDomain.CurrentDomain.DomainUnload += Finish;
+        AppDomain.CurrentDomain.ProcessExit += Finish;
         Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Port);
     }
 
@@ -80,14 +86,19 @@ static class TickerHarness
     /// </summary>
     public static string NewTicker(bool SaveUserName = true)
     {
-        foreach (string FileName in TickerFiles) File.Delete(Path.Combine(Application.StartupPath, FileName));
-        foreach (string Folder in new[] { "Updates", "Logs" })
-            if (Directory.Exists(Path.Combine(Application.StartupPath, Folder))) Directory.Delete(Path.Combine(Application.StartupPath, Folder), true);
+        ClearTickerFolder();
         General.UserName = "";
         General.Password = "";
         General.SelectedColumns = "LTP,High,Low";
         SelectedCurrenciesDAL.LastUpdateTimeOnClient = DateTime.MinValue;
         return NewAccount(SaveUserName);
+    }
+
+    static void ClearTickerFolder()
+    {
+        foreach (string FileName in TickerFiles) File.Delete(Path.Combine(Application.StartupPath, FileName));
+        foreach (string Folder in new[] { "Updates", "Logs" })
+            if (Directory.Exists(Path.Combine(Application.StartupPath, Folder))) Directory.Delete(Path.Combine(Application.StartupPath, Folder), true);
     }
 
     /// <summary>An account of its own, since the server refuses a second session within 3 s.</summary>
@@ -106,18 +117,38 @@ static class TickerHarness
     /// </summary>
     public static T Run<T>(Func<T> Create, bool WaitForLoad = true) where T : Form
     {
+        // Mono does not close a form while a modal window of any thread is up, so an earlier
+        // test's windows would get in the way: their UI threads end first.
+        foreach (KeyValuePair<Form, Thread> objUi in UiThreads)
+        {
+            if (objUi.Value.IsAlive && objUi.Key.IsHandleCreated) objUi.Key.BeginInvoke(new MethodInvoker(Application.ExitThread));
+            objUi.Value.Join(5000);
+        }
+        UiThreads.Clear();
         T objForm = null;
         bool Loaded = false;
+        Exception objError = null;
         Thread objThread = new Thread(() =>
         {
-            objForm = Create();
-            objForm.Load += (sender, e) => Loaded = true;
-            Application.Run(objForm);
+            try
+            {
+                objForm = Create();
+                objForm.Load += (sender, e) => Loaded = true;
+                Application.Run(objForm);
+            }
+            catch (Exception ex)
+            {
+                objError = ex;
+            }
         });
         objThread.SetApartmentState(ApartmentState.STA);
         objThread.IsBackground = true;
         objThread.Start();
-        WaitUntil(() => WaitForLoad ? Loaded : objForm != null && objForm.IsHandleCreated);
+        WaitUntil(() =>
+        {
+            Assert.Null(objError);
+            return WaitForLoad ? Loaded : objForm != null && objForm.IsHandleCreated;
+        });
         UiThreads[objForm] = objThread;
         return objForm;
     }
@@ -125,17 +156,19 @@ static class TickerHarness
     /// <summary>Waits until a form that Run started has closed and its UI thread has ended.</summary>
     public static void WaitClosed(Form objForm)
     {
-        Assert.True(UiThreads[objForm].Join(20000), "timed out waiting for the form to close");
+        Assert.True(UiThreads[objForm].Join(90000), "timed out waiting for the form to close");
     }
 
     public static TResult On<TResult>(Control objControl, Func<TResult> Function)
     {
-        return (TResult)objControl.Invoke(Function);
+        IAsyncResult objResult = objControl.BeginInvoke(Function);
+        Assert.True(objResult.AsyncWaitHandle.WaitOne(90000), "timed out waiting for the UI thread");
+        return (TResult)objControl.EndInvoke(objResult);
     }
 
     public static void On(Control objControl, Action Action)
     {
-        objControl.Invoke(Action);
+        On(objControl, () => { Action(); return true; });
     }
 
     /// <summary>For an action that opens a modal window, which would keep Invoke waiting.</summary>
@@ -182,7 +215,11 @@ static class TickerHarness
         return Message;
     }
 
-    public static void WaitUntil(Func<bool> Condition, int Seconds = 20)
+    /// <summary>
+    /// Waits long enough for a web call of the ticker that Mono now and then leaves hanging
+    /// until the service's 1 minute timeout, after which the next poll goes through.
+    /// </summary>
+    public static void WaitUntil(Func<bool> Condition, int Seconds = 90)
     {
         DateTime Until = DateTime.Now.AddSeconds(Seconds);
         while (!Condition())

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -8,6 +9,12 @@ using static TickerHarness;
 
 public class WindowTests
 {
+    /// <summary>Raises the menu's Opening, as opening it from the tray icon does.</summary>
+    static void OpenMenu(ContextMenuStrip objMenu)
+    {
+        typeof(ToolStripDropDown).GetMethod("OnOpening", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objMenu, new object[] { new CancelEventArgs() });
+    }
+
     /// <summary>Raises the menu's ItemClicked, as a click on the item does.</summary>
     static void ClickMenuItem(ContextMenuStrip objMenu, string Name)
     {
@@ -50,14 +57,12 @@ public class WindowTests
         {
             Find<Button>(objTicker, "btnClose").PerformClick();
             Assert.False(objTicker.Visible);
-            cmsTaskBarMenu.Show(0, 0);
+            OpenMenu(cmsTaskBarMenu);
             Assert.Equal("&Show", mnuShowDesktopTicker.Text);
             ClickMenuItem(cmsTaskBarMenu, "mnuShowDesktopTicker");
-            cmsTaskBarMenu.Close();
             Assert.True(objTicker.Visible);
-            cmsTaskBarMenu.Show(0, 0);
+            OpenMenu(cmsTaskBarMenu);
             Assert.Equal("&Minimize", mnuShowDesktopTicker.Text);
-            cmsTaskBarMenu.Close();
             objTicker.Location = new Point(123, 45);
         });
         Post(objTicker, () => ClickMenuItem(cmsTaskBarMenu, "mnuExit"));
