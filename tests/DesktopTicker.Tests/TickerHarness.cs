@@ -60,7 +60,7 @@ static class TickerHarness
         string ServerLog = Path.Combine(TempFolder, "server.log");
         new Thread(() => { string Line; while ((Line = objServer.StandardOutput.ReadLine()) != null) File.AppendAllText(ServerLog, DateTime.Now.ToString("HH:mm:ss.fff ") + Line + "\n"); }) { IsBackground = true }.Start();
         // The test runner unloads the tests' domain, or ends the process, without closing the server.
-        EventHandler Finish = (sender, e) => { objServer.Kill(); ClearTickerFolder(); };
+        EventHandler Finish = (sender, e) => { if (!objServer.HasExited) objServer.Kill(); ClearTickerFolder(); };
         AppDomain.CurrentDomain.DomainUnload += Finish;
         AppDomain.CurrentDomain.ProcessExit += Finish;
         Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Port);
