@@ -548,6 +548,9 @@ namespace DesktopTicker
             catch (Exception)
             {
             }
+            // Mono's NotifyIcon does not join the components container, so only its finalizer
+            // would remove it from the tray, and that hangs the exit.
+            ntiDesktopTicker.Dispose();
         }
 
         private Point GetWindowPositionFromSettings()
