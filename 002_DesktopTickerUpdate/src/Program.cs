@@ -131,7 +131,7 @@ namespace DesktopTickerUpdate
             sb.Append("TASKKILL /IM DesktopTickerUpdate.exe");
 
             sb.Append("\n MOVE \"" + Path.Combine(SourceFolder, "DesktopTickerUpdate.exe") + "\" \"" + Path.Combine(ApplicationPath, "DesktopTickerUpdate.exe") + "\"");
-            sb.Append("\n \"" + Path.Combine(ApplicationPath, "DesktopTickerUpdate.exe") + "\"");
+            sb.Append("\n \"" + Path.Combine(ApplicationPath, "DesktopTickerUpdate.exe") + "\" \"" + SourceFolder + "\"");
 
             var strBat = sb.ToString();
             var sBatFile = Path.Combine(ApplicationPath, "CopyDesktopTickerUpdate.bat");
@@ -182,6 +182,7 @@ namespace DesktopTickerUpdate
 
                 process.WaitForExit();
 
+                Directory.CreateDirectory(Path.Combine(ApplicationPath, "Logs"));
                 File.Move(BatchFile, Path.Combine(Path.Combine(ApplicationPath, "Logs"), Path.GetFileName(BatchFile) + "-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt"));
 
                 return true;
@@ -204,7 +205,7 @@ namespace DesktopTickerUpdate
             }
             catch (Exception exp)
             {
-
+                WriteMessage("Error starting DesktopTicker.exe... " + exp.Message);
             }
         }
 
@@ -314,6 +315,7 @@ namespace DesktopTickerUpdate
 
             try
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(LogPath));
                 File.AppendAllText(LogPath, MessageToWrite + "\r\n");
             }
             catch (Exception exp)

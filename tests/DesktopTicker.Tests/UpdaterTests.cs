@@ -36,6 +36,14 @@ public class UpdaterTests
         Assert.Single(Directory.GetFiles(Path.Combine(Folder, "Logs"), "Run.bat-*.txt"));
         Assert.Contains("cmd.exe /c " + Path.Combine(Folder, "Run.bat"), File.ReadAllLines(WindowsStubsLog));
         Assert.Contains("Update successfully installed", File.ReadAllText(Path.Combine(Folder, "Logs", "DesktopTickerUpdateLog.txt")));
+
+        // An update without DesktopTickerUpdate.xml, before any Logs folder exists.
+        Directory.Delete(Path.Combine(Folder, "Logs"), true);
+        File.Delete(Path.Combine(Folder, "DesktopTickerUpdate.exe"));
+        File.WriteAllText(Path.Combine(UpdateFolder, "Run.bat"), "echo again");
+        RunUpdater(Folder);
+        Assert.False(File.Exists(Path.Combine(Folder, "Run.bat")));
+        Assert.Single(Directory.GetFiles(Path.Combine(Folder, "Logs"), "Run.bat-*.txt"));
     }
 
     [Fact]
