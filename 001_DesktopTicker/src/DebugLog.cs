@@ -45,9 +45,9 @@ public class DebugLog
             }
             File.AppendAllText(LogFile, Data);
         }
-        catch (System.Exception exx)
+        catch (System.Exception)
         {
-            throw exx;
+            // A log that cannot be written is skipped, so that the caller's own catch still holds.
         }
     }
 }

@@ -218,10 +218,10 @@ public class DesktopTickerUpdate
         Xml.Append("<DesktopTickerUpdate>");
         Xml.Append("<DesktopTickerUpdateID>" + this.DesktopTickerUpdateID.ToString() + "</DesktopTickerUpdateID>");
         Xml.Append("<DesktopTickerVersion> " + this.DesktopTickerVersion.ToString() + "</DesktopTickerVersion>");
-        Xml.Append("<DesktopTickerZipFileName>" + this.DesktopTickerZipFileName + "</DesktopTickerZipFileName>");
+        Xml.Append("<DesktopTickerZipFileName>" + System.Security.SecurityElement.Escape(this.DesktopTickerZipFileName) + "</DesktopTickerZipFileName>");
         if (this.DesktopTickerUpdateDate == DateTime.MinValue) this.DesktopTickerUpdateDate = DateTime.Now;
         Xml.Append("<DesktopTickerUpdateDate>" + this.DesktopTickerUpdateDate.ToString("yyyy-MM-dd HH:mm:ss") + "</DesktopTickerUpdateDate>");
-        Xml.Append("<VersionUpdateDescription>" + (this.VersionUpdateDescription ?? "").Replace("&", " and ") + "</VersionUpdateDescription>");
+        Xml.Append("<VersionUpdateDescription>" + System.Security.SecurityElement.Escape((this.VersionUpdateDescription ?? "").Replace("&", " and ")) + "</VersionUpdateDescription>");
         if (this.DateAdded == DateTime.MinValue) this.DateAdded = DateTime.Now;
         Xml.Append("<DateAdded>" + this.DateAdded.ToString("yyyy-MM-dd HH:mm:ss") + "</DateAdded>");
         if (this.DateUpdated == DateTime.MinValue) this.DateUpdated = DateTime.Now;

@@ -16,16 +16,23 @@ public static class Functions
             message.Subject = Subject;
             message.Body = Body;
             message.IsBodyHtml = IsHtml;
-            SmtpClient client = new SmtpClient();
-            client.Host = "mail2.ticker-updates.example";
-            client.UseDefaultCredentials = false;
-            client.Credentials = new NetworkCredential("rms@ticker-updates.example", "SMTP_PASSWORD_PLACEHOLDER");
-            client.Port = 25;
-            client.Send(message);
+            using (SmtpClient client = new SmtpClient())
+            {
+                client.Host = "mail2.ticker-updates.example";
+                client.UseDefaultCredentials = false;
+                client.Credentials = new NetworkCredential("rms@ticker-updates.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"]);
+                client.Port = 25;
+                client.EnableSsl = true;
+                client.Send(message);
+            }
         }
         catch (Exception exEmail)
         {
             throw exEmail;
+        }
+        finally
+        {
+            message.Dispose();
         }
         return true;
     }
@@ -207,7 +214,7 @@ public static class Functions
         if (LeadingCharacters == "") return Text;
         while (Text.StartsWith(LeadingCharacters))
         {
-            Text = Text.Substring(1, Text.Length - (LeadingCharacters.Length));
+            Text = Text.Substring(LeadingCharacters.Length);
         }
         return Text.Trim();
     }
@@ -355,7 +362,10 @@ public static class Functions
         {
             throw ex;
         }
-        adapter.Dispose();
+        finally
+        {
+            adapter.Dispose();
+        }
         return resultTable;
     }
 
@@ -365,17 +375,18 @@ public static class Functions
         {
             string fullPath = Path.GetFullPath(CSVFilePath);
             string fileName = Path.GetFileName(fullPath),
-                   filePath = Path.GetDirectoryName(CSVFilePath);
+                   filePath = Path.GetDirectoryName(fullPath);
             string table = fileName;
             string connStr = @"Driver={Microsoft Text Driver (*.txt; *.csv)};" +
                              @"Dbq=" + filePath + ";" +
                              "Extended Properties=\"Text;HDR=" + (CSVContainsHeaders ? "Yes" : "No") + ";FMT=Delimited\"";
-            System.Data.Odbc.OdbcConnection conn = new System.Data.Odbc.OdbcConnection(connStr);
-            System.Data.Odbc.OdbcDataAdapter da = new System.Data.Odbc.OdbcDataAdapter("SELECT * FROM [" + table.Replace("]", "]]") + "]", conn);
-
-            DataTable dt = new DataTable();
-            da.Fill(dt);
-            return dt;
+            using (System.Data.Odbc.OdbcConnection conn = new System.Data.Odbc.OdbcConnection(connStr))
+            using (System.Data.Odbc.OdbcDataAdapter da = new System.Data.Odbc.OdbcDataAdapter("SELECT * FROM [" + table.Replace("]", "]]") + "]", conn))
+            {
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt;
+            }
         }
         catch (Exception ex)
         {
@@ -390,7 +401,7 @@ public static class Functions
     public static string GetFileSizeInMB(long FileSize)
     {
         if (FileSize == 0) return "0 MB";
-        return string.Format("{0:N2}", (FileSize / 1024 / 1024)) + " MB";
+        return string.Format("{0:N2}", (FileSize / 1024.0 / 1024)) + " MB";
     }
 
     #endregion

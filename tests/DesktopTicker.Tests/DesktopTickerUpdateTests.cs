@@ -12,7 +12,7 @@ public class DesktopTickerUpdateTests
             DesktopTickerVersion = DesktopTickerUpdate.GetVersionInt32("1.12.3.4"),
             DesktopTickerZipFileName = "DesktopTicker-1.12.zip",
             DesktopTickerUpdateDate = new DateTime(2026, 11, 30, 9, 15, 0),
-            VersionUpdateDescription = "Faster & lighter",
+            VersionUpdateDescription = "Faster & lighter, <2 s",
         };
 
         DesktopTickerUpdate objRead = DesktopTickerUpdate.FromXml(objUpdate.ToXml());
@@ -22,7 +22,7 @@ public class DesktopTickerUpdateTests
         Assert.Equal("DesktopTicker-1.12.zip", objRead.DesktopTickerZipFileName);
         Assert.Equal("http://old.ticker-updates.example/admin/DesktopTickerUpdates/DesktopTicker-1.12.zip", objRead.DesktopTickerZipFileUrl);
         Assert.Equal(new DateTime(2026, 11, 30, 9, 15, 0), objRead.DesktopTickerUpdateDate);
-        Assert.Equal("Faster  and  lighter", objRead.VersionUpdateDescription);
+        Assert.Equal("Faster  and  lighter, <2 s", objRead.VersionUpdateDescription);
     }
 
     [Fact]

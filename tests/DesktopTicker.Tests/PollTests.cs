@@ -102,6 +102,10 @@ public class PollTests
         string LogFile = Path.Combine(Application.StartupPath, "Logs", "DesktopTickerLog.txt");
         WaitUntil(() => File.Exists(LogFile));
         Assert.Contains("Error in DisplayData()", File.ReadAllText(LogFile));
+        // A log whose folder cannot be made (here a file stands in its place) is skipped.
+        DebugLog.LogFile = Path.Combine(LogFile, "DesktopTickerLog.txt");
+        try { DebugLog.Write("Error in DisplayData()"); }
+        finally { DebugLog.LogFile = LogFile; }
         Assert.Equal("", Text(objTicker, "lblLastUpdateTime"));
         On(objTicker, () => objTicker.Close());
     }

@@ -22,7 +22,7 @@ public class SettingsTests
 
         Post(objSettings, () =>
         {
-            Fill(objSettings, " alice ", "pw", "pw");
+            Fill(objSettings, " alice ", "pass word", "pass word");
             // LTP, High and Low are checked; a fourth column unchecks the oldest.
             Find<CheckBox>(objSettings, "chkBid").Checked = true;
             Find<CheckBox>(objSettings, "chkUseProxy").Checked = true;
@@ -33,12 +33,16 @@ public class SettingsTests
 
         Assert.Equal("Settings: Settings saved successfully", CloseMessageBox());
         WaitUntil(() => !objSettings.Visible);
-        Assert.Equal("alice^pw", File.ReadAllText(frmSettings.AuthenticationSettingsFileName));
+        // The password is not kept in plain text, and the next start reads it back.
+        Assert.StartsWith("alice^", File.ReadAllText(frmSettings.AuthenticationSettingsFileName));
+        Assert.DoesNotContain("pass word", File.ReadAllText(frmSettings.AuthenticationSettingsFileName));
+        General.Password = "";
+        General.PopulateUserNameFromFile();
+        Assert.Equal("pass word", General.Password);
         Assert.Equal("Bid,High,Low", File.ReadAllText(frmSettings.ColumnSettingsFileName));
         Assert.True(File.Exists(frmSettings.ProxySettingsFileName));
         Assert.Equal("alice", General.UserName);
 
-        ForgetRunKey();
         frmSettings objReopened = Run(() => new frmSettings());
         On(objReopened, () =>
         {

@@ -45,7 +45,6 @@ public class StartTests
 
         string Launcher = Path.Combine(Folder, "DesktopTicker.bat");
         Assert.Contains("DesktopTicker.exe", File.ReadAllText(Launcher));
-        ForgetRunKey();
         using (RegistryKey objRunKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run"))
         {
             Assert.Equal(Launcher, objRunKey.GetValue("Taltelix Markets Desktop Ticker"));

@@ -195,17 +195,6 @@ static class TickerHarness
         return objForm;
     }
 
-    /// <summary>
-    /// Mono keeps a registry key that a process has opened and not closed in memory, and the
-    /// ticker never closes its keys; the regedit stand-in writes from another process. This
-    /// forgets the Run key, as a new process would, so that it is read again.
-    /// </summary>
-    public static void ForgetRunKey()
-    {
-        typeof(Microsoft.Win32.RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler").GetMethod("Drop", new[] { typeof(string) })
-            .Invoke(null, new object[] { RunKeyFolder });
-    }
-
     /// <summary>Waits for a message box, closes it and gives its caption and text.</summary>
     public static string CloseMessageBox()
     {

@@ -21,15 +21,17 @@ namespace DesktopTicker
             try
             {
                 RegistryKey rk = Registry.CurrentUser;
-                rk = rk.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                if (Flag)
+                using (rk = rk.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true))
                 {
-                    return RegisterForAutoStart();
-                }
-                else
-                {
-                    rk.DeleteValue("Taltelix Markets Desktop Ticker", false);
-                    return true;
+                    if (Flag)
+                    {
+                        return RegisterForAutoStart();
+                    }
+                    else
+                    {
+                        rk.DeleteValue("Taltelix Markets Desktop Ticker", false);
+                        return true;
+                    }
                 }
             }
             catch (System.Exception ex)
@@ -46,12 +48,14 @@ namespace DesktopTicker
                 string PatchData = "Windows Registry Editor Version 5.00\n\n[HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Run\\]\n\"Taltelix Markets Desktop Ticker\"=\"--EXEFILENAME--\"";
                 PatchData = PatchData.Replace("--EXEFILENAME--", DesktopTickerLauncherExePath.Replace("\\", "\\\\"));
                 File.WriteAllText(PatchFilePath, PatchData);
-                Process proc = new Process();
-                proc.StartInfo.FileName = "regedit.exe";
-                proc.StartInfo.Arguments = "/s \"" + PatchFilePath + "\"";
-                proc.StartInfo.Verb = "runas";
-                proc.Start();
-                proc.WaitForExit(10000);
+                using (Process proc = new Process())
+                {
+                    proc.StartInfo.FileName = "regedit.exe";
+                    proc.StartInfo.Arguments = "/s \"" + PatchFilePath + "\"";
+                    proc.StartInfo.Verb = "runas";
+                    proc.Start();
+                    proc.WaitForExit(10000);
+                }
                 File.WriteAllText(DesktopTickerLauncherExePath, GetLauncherBatchFileContents());
                 return true;
             }
@@ -72,6 +76,7 @@ namespace DesktopTicker
             }
             catch (Exception ex)
             {
+                DebugLog.Write("Error running the DesktopTicker launcher...", ex);
             }
         }
 
@@ -80,8 +85,9 @@ namespace DesktopTicker
             try
             {
                 RegistryKey rk = Registry.CurrentUser;
-                rk = rk.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
-                string AutoStartExePath = Functions.ConvertDBNullToString(rk.GetValue("Taltelix Markets Desktop Ticker", ""));
+                string AutoStartExePath;
+                using (rk = rk.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run"))
+                    AutoStartExePath = Functions.ConvertDBNullToString(rk.GetValue("Taltelix Markets Desktop Ticker", ""));
 
                 if (string.IsNullOrEmpty(AutoStartExePath))
                     return false;

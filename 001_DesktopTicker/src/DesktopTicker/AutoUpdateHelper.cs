@@ -66,7 +66,8 @@ namespace DesktopTicker
         {
             if (objDesktopTickerUpdate == null
                 || string.IsNullOrEmpty(LocalPath)
-                || string.IsNullOrEmpty(objDesktopTickerUpdate.DesktopTickerZipFileName))
+                || string.IsNullOrEmpty(objDesktopTickerUpdate.DesktopTickerZipFileName)
+                || Path.GetFileName(objDesktopTickerUpdate.DesktopTickerZipFileName.Replace('\\', '/')) != objDesktopTickerUpdate.DesktopTickerZipFileName)
                 return false;
 
             string DestinationFileName = "";
@@ -94,7 +95,10 @@ namespace DesktopTicker
                 if (DownloadFileCompletedEventHandler == null)
                 {
                     DebugLog.Write("Downloading " + objDesktopTickerUpdate.DesktopTickerZipFileUrl);
-                    client.DownloadFile(objDesktopTickerUpdate.DesktopTickerZipFileUrl, DestinationFileName);
+                    // Downloaded under another name first, so that a download cut off midway is
+                    // not taken for the whole zip.
+                    using (client) client.DownloadFile(objDesktopTickerUpdate.DesktopTickerZipFileUrl, DestinationFileName + ".part");
+                    File.Move(DestinationFileName + ".part", DestinationFileName);
                 }
                 else
                 {
@@ -128,6 +132,11 @@ namespace DesktopTicker
             {
                 using (ZipFile zip = ZipFile.Read(ZipFileName))
                 {
+                    // Nothing is extracted when an entry would land outside the extract folder.
+                    string ExtractFolderPath = Path.GetFullPath(ExtractFolder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                    foreach (ZipEntry objEntry in zip)
+                        if (!Path.GetFullPath(Path.Combine(ExtractFolder, objEntry.FileName.Replace('\\', '/'))).StartsWith(ExtractFolderPath))
+                            throw new IOException("Zip entry outside the extract folder: " + objEntry.FileName);
                     zip.ExtractAll(ExtractFolder, ExtractExistingFileAction.OverwriteSilently);
                 }
                 if (DeleteZipFileAfterSuccess)
@@ -138,7 +147,10 @@ namespace DesktopTicker
                 return true;
             }
             catch (System.Exception ex)
-            { return false; }
+            {
+                DebugLog.Write("Error unzipping DesktopTicker Update Zip File...", ex);
+                return false;
+            }
         }
         #endregion
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace DesktopTicker
 {
@@ -50,6 +52,9 @@ namespace DesktopTicker
                 if (Values == null || Values.Length < 2) return;
                 UserName = Values[0];
                 Password = Values[1];
+                // The password is saved encrypted; one saved in plain text before does not decrypt
+                // and stays as read.
+                Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Values[1]), null, DataProtectionScope.CurrentUser));
             }
             catch (Exception )
             {

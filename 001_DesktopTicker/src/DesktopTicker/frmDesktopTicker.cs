@@ -405,6 +405,7 @@ namespace DesktopTicker
 
                 string CurrencyRatesAndData = objforexws.GetCurrencySpotRatesDesktopTicker(General.UserName, General.Password, CurrencyIDs, System.Environment.MachineName,
                                                             SelectedCurrenciesDAL.LastUpdateTimeOnClient);
+                objforexws.Close();
 
                 if (String.IsNullOrEmpty(CurrencyRatesAndData))
                 {
@@ -634,13 +635,13 @@ namespace DesktopTicker
             if (!objCurrency.IsForwardRatesAvailable)
             {
                 l.Tag = null;
-                l.Font = new System.Drawing.Font(l.Font, FontStyle.Bold);
+                if (l.Font.Style != FontStyle.Bold) l.Font = new System.Drawing.Font(l.Font, FontStyle.Bold);
                 l.Cursor = Cursors.Arrow;
             }
             else
             {
                 l.Tag = objCurrency;
-                l.Font = new System.Drawing.Font(l.Font, FontStyle.Bold | FontStyle.Underline);
+                if (l.Font.Style != (FontStyle.Bold | FontStyle.Underline)) l.Font = new System.Drawing.Font(l.Font, FontStyle.Bold | FontStyle.Underline);
                 l.Cursor = Cursors.Hand;
             }
         }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 
 namespace DesktopTicker
@@ -60,7 +62,8 @@ namespace DesktopTicker
             {
                 if (!ValidateSettings()) return false;
 
-                File.WriteAllText(AuthenticationSettingsFileName, txtUserName.Text + "^" + txtPassword.Text);
+                // The password is kept encrypted for the current Windows user.
+                File.WriteAllText(AuthenticationSettingsFileName, txtUserName.Text + "^" + Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(txtPassword.Text), null, DataProtectionScope.CurrentUser)));
 
                 return true;
             }
@@ -144,8 +147,10 @@ namespace DesktopTicker
 
                 txtUserName.Focus();
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                DebugLog.Write("Error loading settings...", ex);
+            }
         }
 
         private void chkColumns_CheckedChanged(object sender, EventArgs e)
