@@ -16,7 +16,7 @@ public class DesktopTickerUpdate
     private int _DesktopTickerUpdateID;
     private int _DesktopTickerVersion;
     private string _DesktopTickerZipFileName;
-    private DateTime _DesktopTickerUpateDate;
+    private DateTime _DesktopTickerUpdateDate;
     private string _VersionUpdateDescription;
     private DateTime _DateAdded;
     private DateTime _DateUpdated;
@@ -48,8 +48,8 @@ public class DesktopTickerUpdate
     [DataObjectField(false, false, true, -1)]
     public DateTime DesktopTickerUpdateDate
     {
-        get { return _DesktopTickerUpateDate; }
-        set { _DesktopTickerUpateDate = value; }
+        get { return _DesktopTickerUpdateDate; }
+        set { _DesktopTickerUpdateDate = value; }
     }
 
 

@@ -76,7 +76,7 @@ namespace DesktopTicker
             }
         }
 
-        public static void RedirectMouseMove123(object sender, MouseEventArgs e)
+        public static void RedirectMouseMove(object sender, MouseEventArgs e)
         {
             Control c = (Control)sender;
 

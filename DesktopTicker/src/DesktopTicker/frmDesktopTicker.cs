@@ -213,7 +213,7 @@ namespace DesktopTicker
         {
             try
             {
-                string[] CurrenryRatesArray = CurrencyRatesString.Split(new char[] { ',' });
+                string[] CurrencyRatesArray = CurrencyRatesString.Split(new char[] { ',' });
 
                 // The previous values are copied into the *_Old fields before they are
                 // overwritten, because the colouring below compares the new value against the last
@@ -224,10 +224,10 @@ namespace DesktopTicker
                 objCurrency.HighRate_Old = objCurrency.HighRate;
                 objCurrency.LowRate_Old = objCurrency.LowRate;
 
-                objCurrency.Spotrate_Exp = Functions.ConvertDBNullToDecimal(CurrenryRatesArray[0]);
-                objCurrency.Spotrate_Imp = Functions.ConvertDBNullToDecimal(CurrenryRatesArray[1]);
-                objCurrency.HighRate = Functions.ConvertDBNullToDecimal(CurrenryRatesArray[2]);
-                objCurrency.LowRate = Functions.ConvertDBNullToDecimal(CurrenryRatesArray[3]);
+                objCurrency.Spotrate_Exp = Functions.ConvertDBNullToDecimal(CurrencyRatesArray[0]);
+                objCurrency.Spotrate_Imp = Functions.ConvertDBNullToDecimal(CurrencyRatesArray[1]);
+                objCurrency.HighRate = Functions.ConvertDBNullToDecimal(CurrencyRatesArray[2]);
+                objCurrency.LowRate = Functions.ConvertDBNullToDecimal(CurrencyRatesArray[3]);
                 // LTP is the midpoint of export and import spot rates. For example, 83.10 and
                 // 83.20 give 83.15.
                 objCurrency.LTP = Functions.ConvertDBNullToDecimal((objCurrency.Spotrate_Exp + objCurrency.Spotrate_Imp) / 2);
@@ -235,10 +235,10 @@ namespace DesktopTicker
                 // Open and close are present only when the record has more than four fields.
                 // Change is import spot minus previous close, so a positive value shows green and
                 // a negative one shows red.
-                if (CurrenryRatesArray.Length > 4)
+                if (CurrencyRatesArray.Length > 4)
                 {
-                    objCurrency.OpenRate = Functions.ConvertDBNullToDecimal(CurrenryRatesArray[4]);
-                    objCurrency.CloseRate = Functions.ConvertDBNullToDecimal(CurrenryRatesArray[5]);
+                    objCurrency.OpenRate = Functions.ConvertDBNullToDecimal(CurrencyRatesArray[4]);
+                    objCurrency.CloseRate = Functions.ConvertDBNullToDecimal(CurrencyRatesArray[5]);
                     objCurrency.Change = objCurrency.Spotrate_Imp - objCurrency.CloseRate;
 
                 }
@@ -258,11 +258,11 @@ namespace DesktopTicker
                 Label lblBid = GetLabelByName("lblCurrency", ItemNumber, "Bid");
                 Label lblAsk = GetLabelByName("lblCurrency", ItemNumber, "Ask");
                 Label lblLTP = GetLabelByName("lblCurrency", ItemNumber, "LTP");
-                Label lblWeek52High = GetLabelByName("lblCurrency", ItemNumber, "High");
-                Label lblWeek52Low = GetLabelByName("lblCurrency", ItemNumber, "Low");
-                Label lblWeek52Open = GetLabelByName("lblCurrency", ItemNumber, "Open");
-                Label lblWeek52Close = GetLabelByName("lblCurrency", ItemNumber, "Close");
-                Label lblWeek52Change = GetLabelByName("lblCurrency", ItemNumber, "Change");
+                Label lblHigh = GetLabelByName("lblCurrency", ItemNumber, "High");
+                Label lblLow = GetLabelByName("lblCurrency", ItemNumber, "Low");
+                Label lblOpen = GetLabelByName("lblCurrency", ItemNumber, "Open");
+                Label lblClose = GetLabelByName("lblCurrency", ItemNumber, "Close");
+                Label lblChange = GetLabelByName("lblCurrency", ItemNumber, "Change");
 
 
                 // Colouring runs only once a previous value exists (Old > 0). On the first poll
@@ -316,18 +316,18 @@ namespace DesktopTicker
                     }
                 }
 
-                if (lblWeek52High != null && objCurrency.HighRate_Old > 0)
+                if (lblHigh != null && objCurrency.HighRate_Old > 0)
                 {
                     // High is highlighted only when it rises, and Low only when it falls. Any
                     // other outcome clears the highlight.
-                    lblWeek52High.BackColor = (objCurrency.HighRate > objCurrency.HighRate_Old) ? Color.DarkGreen : Color.Transparent;
+                    lblHigh.BackColor = (objCurrency.HighRate > objCurrency.HighRate_Old) ? Color.DarkGreen : Color.Transparent;
                 }
 
-                if (lblWeek52Low != null)
+                if (lblLow != null)
                 {
                     // This has no Old > 0 guard. On the first poll LowRate_Old is not above a
                     // positive low, so the label is simply cleared.
-                    lblWeek52Low.BackColor = (objCurrency.LowRate < objCurrency.LowRate_Old) ? Color.Red : Color.Transparent;
+                    lblLow.BackColor = (objCurrency.LowRate < objCurrency.LowRate_Old) ? Color.Red : Color.Transparent;
                 }
 
                 // Assign values to controls
@@ -350,30 +350,30 @@ namespace DesktopTicker
                     lblLTP.Text = objCurrency.LTP.ToString("###.0000");
                 }
 
-                if (lblWeek52High != null)
+                if (lblHigh != null)
                 {
-                    lblWeek52High.Text = objCurrency.HighRate.ToString("###.0000");
+                    lblHigh.Text = objCurrency.HighRate.ToString("###.0000");
                 }
 
-                if (lblWeek52Low != null)
+                if (lblLow != null)
                 {
-                    lblWeek52Low.Text = objCurrency.LowRate.ToString("###.0000");
+                    lblLow.Text = objCurrency.LowRate.ToString("###.0000");
                 }
 
-                if (lblWeek52Open != null)
+                if (lblOpen != null)
                 {
-                    lblWeek52Open.Text = objCurrency.OpenRate.ToString("###.0000");
+                    lblOpen.Text = objCurrency.OpenRate.ToString("###.0000");
                 }
 
-                if (lblWeek52Close != null)
+                if (lblClose != null)
                 {
-                    lblWeek52Close.Text = objCurrency.CloseRate.ToString("###.0000");
+                    lblClose.Text = objCurrency.CloseRate.ToString("###.0000");
                 }
 
-                if (lblWeek52Change != null)
+                if (lblChange != null)
                 {
-                    lblWeek52Change.Text = objCurrency.Change.ToString("###.0000");
-                    lblWeek52Change.BackColor = (objCurrency.Change > 0) ? Color.DarkGreen : (objCurrency.Change < 0) ? Color.Red : Color.Transparent;
+                    lblChange.Text = objCurrency.Change.ToString("###.0000");
+                    lblChange.BackColor = (objCurrency.Change > 0) ? Color.DarkGreen : (objCurrency.Change < 0) ? Color.Red : Color.Transparent;
                 }
 
                 // The title label doubles as the forward-rates link, so its Tag has to be
