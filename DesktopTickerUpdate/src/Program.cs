@@ -326,18 +326,18 @@ namespace DesktopTickerUpdate
 
         private static string GetUpdateFolder(string[] args)
         {
-            string InputDataFile = "";
+            string UpdateFolder = "";
 
             if (args != null && args.Length > 0)
             {
-                InputDataFile = String.Join(" ",  args);
+                UpdateFolder = String.Join(" ",  args);
             }
 
-            if (String.IsNullOrEmpty(InputDataFile))
-                InputDataFile = Path.Combine(ApplicationPath, "Updates");   // Applicaton Path + Updates
+            if (String.IsNullOrEmpty(UpdateFolder))
+                UpdateFolder = Path.Combine(ApplicationPath, "Updates");   // Applicaton Path + Updates
 
-            if (Directory.Exists(InputDataFile))
-                return InputDataFile;
+            if (Directory.Exists(UpdateFolder))
+                return UpdateFolder;
             else
                 return ""; 
         }
