@@ -168,9 +168,7 @@ public static class Functions
 
     public static string FormatCurrency(object Value, bool ConsiderDecimals)
     {
-        decimal decValue;
-        decValue = default(decimal);
-        decValue = ConvertDBNullToDecimal(Value);
+        decimal decValue = ConvertDBNullToDecimal(Value);
         if (decValue == decimal.Zero) return ""; else
         {
             string strValue = "";
@@ -261,7 +259,7 @@ public static class Functions
     }
     public static string retWord(int number)
     {
-        const int minInt = (int)-2147483648;
+        const int minInt = int.MinValue;
 
         if (number == 0)
             return "Zero";
@@ -331,7 +329,7 @@ public static class Functions
             if (i != 0) s.Append(words3[i - 1]);
         }
 
-        return s.ToString().TrimEnd(new char[] { });
+        return s.ToString().TrimEnd();
     }
 
     #region "CSV Functions"
