@@ -230,7 +230,7 @@ namespace DesktopTicker
                 objCurrency.LowRate = Functions.ConvertDBNullToDecimal(CurrencyRatesArray[3]);
                 // LTP is the midpoint of export and import spot rates. For example, 83.10 and
                 // 83.20 give 83.15.
-                objCurrency.LTP = Functions.ConvertDBNullToDecimal((objCurrency.Spotrate_Exp + objCurrency.Spotrate_Imp) / 2);
+                objCurrency.LTP = (objCurrency.Spotrate_Exp + objCurrency.Spotrate_Imp) / 2;
 
                 // Open and close are present only when the record has more than four fields.
                 // Change is import spot minus previous close, so a positive value shows green and
