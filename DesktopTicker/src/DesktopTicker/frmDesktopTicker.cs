@@ -602,11 +602,11 @@ namespace DesktopTicker
                 // A pending "DesktopTickerUpdate.eee" replaces the existing
                 // DesktopTickerUpdate.exe at start-up. Any failure here is swallowed so the ticker
                 // still starts.
-                string DesktopTickerExeFileName = System.IO.Path.Combine(Application.StartupPath, "DesktopTickerUpdate.exe");
-                if (System.IO.File.Exists(DesktopTickerExeFileName.Replace(".exe", ".eee")))
+                string DesktopTickerUpdateExeFileName = System.IO.Path.Combine(Application.StartupPath, "DesktopTickerUpdate.exe");
+                if (System.IO.File.Exists(DesktopTickerUpdateExeFileName.Replace(".exe", ".eee")))
                 {
-                    System.IO.File.Delete(DesktopTickerExeFileName);
-                    System.IO.File.Move(DesktopTickerExeFileName.Replace(".exe", ".eee"), DesktopTickerExeFileName);
+                    System.IO.File.Delete(DesktopTickerUpdateExeFileName);
+                    System.IO.File.Move(DesktopTickerUpdateExeFileName.Replace(".exe", ".eee"), DesktopTickerUpdateExeFileName);
                 }
             }
             catch (Exception)
